@@ -32,7 +32,7 @@ public class CollectionScene {
 		manager.gridObj.enabled = false;
 		manager.listRootObj = manager.gridObj.gameObject;
 		manager.completeLabel = Part<UILabel>(screen, "complete");
-		manager.endingButton = Part<Transform>(screen, "endingButton").gameObject;
+		manager.endingButton = Part<UISprite>(screen, "endingButton").gameObject;
 		manager.uiHome = new GameObject("home");
 		manager.wipeAnim = new GameObject("wipe").AddComponent<Animation>();
 		manager.wipeInAnimName = "wipeIn";
@@ -41,12 +41,12 @@ public class CollectionScene {
 	}
 
 	/// <summary>
-	/// A child object of parent holding a T; for a Transform, the child's own.
+	/// A child object of parent holding a T.
 	/// </summary>
 	static T Part<T> (GameObject parent, string name) where T : Component, new() {
 		GameObject part = new GameObject(name);
 		part.transform.parent = parent.transform;
-		return part.GetComponent<T>() ?? part.AddComponent<T>();
+		return part.AddComponent<T>();
 	}
 
 	/// <summary>

@@ -18,12 +18,16 @@ namespace UnityEngine {
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		internal static string nextLevel;
 		internal static double clock;
-		internal static float deltaTime = 1f / 60;
+		internal static float deltaTime;
 		static int frame;
 		internal static bool mouseUp;
 		internal static float mouseX, mouseY;
-		internal static int width = 640, height = 960;
-		internal static string model = "Android";
+		internal static int width, height;
+		internal static string model;
+
+		static Host () {
+			Reset();
+		}
 
 		/// <summary>
 		/// An empty scene, the clock at zero, the default frame rate, screen and model, and save data
@@ -123,11 +127,10 @@ namespace UnityEngine {
 				Call(b, "OnGUI");
 			}
 			mouseUp = false;
-			while(destroying.Count > 0){
-				GameObject g = destroying[0];
-				destroying.RemoveAt(0);
+			foreach(GameObject g in destroying){
 				Remove(g);
 			}
+			destroying.Clear();
 			if(nextLevel != null){
 				foreach(GameObject g in objects.ToArray()){
 					if(g.transform.parent == null && !g.prefab && !g.kept){
