@@ -14,6 +14,8 @@ public class UISpriteLocalize : MonoBehaviour {
 		AndroidJavaClass cls = new AndroidJavaClass("java/util/Locale");
 		AndroidJavaObject locale = cls.CallStatic<AndroidJavaObject>("getDefault");
 		language = locale.Call<string>("getLanguage");
+		locale.Dispose();
+		cls.Dispose();
 		
 		if (language == "ja") {
 			language = "Japanese";

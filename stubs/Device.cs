@@ -6,7 +6,7 @@ using System.Globalization;
 
 namespace UnityEngine {
 
-	public class AndroidJavaObject {
+	public class AndroidJavaObject : IDisposable {
 		internal readonly string className;
 
 		internal AndroidJavaObject (string className) {
@@ -18,6 +18,10 @@ namespace UnityEngine {
 				return (T)(object)CultureInfo.CurrentCulture.TwoLetterISOLanguageName;
 			}
 			throw new NotSupportedException(className + "." + methodName + " is not in the stand-in");
+		}
+
+		// No Java reference is held here, so there is nothing to release.
+		public void Dispose () {
 		}
 	}
 
