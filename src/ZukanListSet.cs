@@ -78,13 +78,12 @@ public class ZukanListSet : MonoBehaviour {
 	public void ResetListObj (int flag) {
 		charaFlag = flag;
 		// The save key is zero-padded, e.g. flag 3 reads "charaGet03". A missing key reads as 0,
-		// which means locked.
-		int i=PlayerPrefs.GetInt("charaGet" + flag.ToString("00") ,0);
-		// Cached so OnClick can apply the same over-49 rule without reading PlayerPrefs again.
-		isGet = i;
+		// which means locked. The value is kept so OnClick can apply the same over-49 rule without
+		// reading PlayerPrefs again.
+		charaGet=PlayerPrefs.GetInt("charaGet" + flag.ToString("00") ,0);
 		// Sprite names follow the same padding, e.g. "l03"; OnClick rebuilds the identical name.
 		spriteObj.spriteName = "l" + flag.ToString("00");
-		if(i>0){
+		if(charaGet>0){
 			if(isJapanese){
 				numName.text = charaNameList[flag];
 			}else{
@@ -92,7 +91,7 @@ public class ZukanListSet : MonoBehaviour {
 			}
 			// A value above 49 (50 or more) marks the hero as fully collected. The yellow name
 			// here and the epilogue in OnClick use the same threshold, so change both together.
-			if(i>49){
+			if(charaGet>49){
 				numName.color = Color.yellow;
 			}
 			isOpenOk = true;
@@ -107,7 +106,7 @@ public class ZukanListSet : MonoBehaviour {
 		gameObject.name = flag.ToString("00");
 	}
 
-	int isGet;
+	int charaGet;
 
 	void OnClick () {
 		if(isOpenOk){
@@ -123,7 +122,7 @@ public class ZukanListSet : MonoBehaviour {
 				_charaText = charaTextList[charaFlag];
 				// A null epilogue tells ZukanSubWindow.Reset to hide the epilogue label rather
 				// than show an empty one.
-				if(isGet > 49){
+				if(charaGet > 49){
 					_charaSonogo = charaSonogoList[charaFlag];
 				}else{
 					_charaSonogo = null;
@@ -132,7 +131,7 @@ public class ZukanListSet : MonoBehaviour {
 				_charaName = charaNameListEn[charaFlag];
 				_charaCatch = charaCatchListEn[charaFlag];
 				_charaText = charaTextListEn[charaFlag];
-				if(isGet > 49){
+				if(charaGet > 49){
 					_charaSonogo = charaSonogoListEn[charaFlag];
 				}else{
 					_charaSonogo = null;
