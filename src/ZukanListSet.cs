@@ -110,7 +110,7 @@ public class ZukanListSet : MonoBehaviour {
 
 	void OnClick () {
 		if(isOpenOk){
-			string charaName = "l" + charaFlag.ToString("00");
+			string spriteName = "l" + charaFlag.ToString("00");
 			string _charaName;
 			string _charaCatch;
 			string _charaText;
@@ -137,7 +137,7 @@ public class ZukanListSet : MonoBehaviour {
 					_charaSonogo = null;
 				}
 			}
-			sub.Reset(charaName, _charaName, _charaCatch, _charaText, _charaSonogo);
+			sub.Reset(spriteName, _charaName, _charaCatch, _charaText, _charaSonogo);
 			// The Play call has no clip name, so the popup's default clip runs.
 			popupObj.animation.Play();
 		}
