@@ -5,7 +5,7 @@ public class UIButtonTweet : MonoBehaviour
 	public string scoreSave;//保存した一位のデータのKey名
 	public bool plusScore;//Keyを利用したツイートか通常かのフラグ
 	public bool isFacebook;//フェイスブック、Twitter分岐フラグ
-	string url;
+	string message;
 	string language;
 
 	// Use this for initialization
@@ -31,16 +31,16 @@ public class UIButtonTweet : MonoBehaviour
 		Debug.Log("Tweet");
 		if (plusScore) {
 			if ("Japanese" != language) {
-				url = "I get " + PlayerPrefs.GetInt (scoreSave).ToString () + " in Room Escape Help Me! https://play.google.com/store/apps/details?id=com.example.roomescape";
+				message = "I get " + PlayerPrefs.GetInt (scoreSave).ToString () + " in Room Escape Help Me! https://play.google.com/store/apps/details?id=com.example.roomescape";
 			} else {
-				url = "脱出ゲーム ヘルプミー！で" + PlayerPrefs.GetInt (scoreSave).ToString () + "点獲得！ https://play.google.com/store/apps/details?id=com.example.roomescape";
+				message = "脱出ゲーム ヘルプミー！で" + PlayerPrefs.GetInt (scoreSave).ToString () + "点獲得！ https://play.google.com/store/apps/details?id=com.example.roomescape";
 			}
 		} else {
 			if ("Japanese" != language) {
-				url = "Room Escape Help Me! https://play.google.com/store/apps/details?id=com.example.roomescape";
+				message = "Room Escape Help Me! https://play.google.com/store/apps/details?id=com.example.roomescape";
 
 			} else {
-				url = "脱出ゲーム ヘルプミー！ https://play.google.com/store/apps/details?id=com.example.roomescape";
+				message = "脱出ゲーム ヘルプミー！ https://play.google.com/store/apps/details?id=com.example.roomescape";
 
 			}
 		}
@@ -48,7 +48,7 @@ public class UIButtonTweet : MonoBehaviour
 		if (isFacebook) {
 			Application.OpenURL ("https://www.facebook.com/pages/example/000000000000000");
 		} else {
-			SocialConector.PostMessage (SocialConector.ServiceType.Twitter, url);
+			SocialConector.PostMessage (SocialConector.ServiceType.Twitter, message);
 		}
 
 	}
